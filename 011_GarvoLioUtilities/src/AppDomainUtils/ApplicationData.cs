@@ -1,0 +1,854 @@
+using System;
+using System.Collections.Generic;
+using GarvoLio.ProgressBar;
+using GarvoLio.Utilities;
+using GarvoLio.Utilities.SerializationUtils;
+using System.IO;
+using GarvoLio.Utilities.FileUtils;
+using ValviRex;
+using Autodesk.Revit.UI;
+
+namespace GarvoLio.Utilities.AppDomainUtils
+{
+	/// <summary>
+	/// Every path below is built from the roaming ApplicationData folder, apart from
+	/// GetFileNameInUserLocal (LocalApplicationData) and the methods that take an explicit folder.
+	/// The product and subproduct folder names come from resource defaults that the values stored
+	/// in the AppDomain can override.
+	/// </summary>
+	public class ApplicationData
+	{
+		public enum FileExistsAction
+		{
+			None,
+			Delete,
+			DeleteOrAddIndex,
+			AddIndex
+		}
+
+		/// <summary>
+		/// Returns the file with the correct path in ApplicationData; if it exists and DeleteIfExist is true, it is deleted first
+		/// </summary>
+		public static string GetFileName(string FileName, bool DeleteIfExist)
+		{
+			return GetFileName(FileName, DeleteIfExist ? FileExistsAction.Delete : FileExistsAction.None);
+		}
+		public static string GetFileNameInToolsFolder(string FileName, bool DeleteIfExist)
+		{
+			return GetFileNameInToolsFolder(FileName, DeleteIfExist ? FileExistsAction.Delete : FileExistsAction.None);
+		}
+
+		public static string GetApplicationDataAndToolFolder()
+		{
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
+			string ApplicationData_SubProductSip40 = Properties.Resources.ApplicationData_SubProductSip40;
+			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string value = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
+			// A value stored under the _HACK key replaces the subproduct folder that was worked
+			// out on the line above.
+			value = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", value);
+			string path = Path.Combine(text, value);
+			return Path.Combine(ApplicationData, path);
+		}
+
+        public static string GetFolderInApplicationDataAndToolFolder(string folderName, bool createIfNotExist = true)
+        {
+            var ApplicationDataAndToolFolder = GetApplicationDataAndToolFolder();
+            ApplicationDataAndToolFolder = Path.Combine(ApplicationDataAndToolFolder, folderName);
+
+            if (createIfNotExist)
+            {
+                if(!InputOutputUtilities.DirectoryExists(ApplicationDataAndToolFolder))
+                {
+                    InputOutputUtilities.CreateDirectory(ApplicationDataAndToolFolder);
+                }
+            }
+
+            return ApplicationDataAndToolFolder;
+        }
+
+		public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
+		{
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
+			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string value = toolName;
+			string path = Path.Combine(text, value);
+			string ret = Path.Combine(ApplicationData, path);
+
+			if (createIfNotExist)
+			{
+				if (!InputOutputUtilities.DirectoryExists(ret))
+				{
+					InputOutputUtilities.CreateDirectory(ret);
+				}
+			}
+
+			return ret;
+		}
+
+		public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
+		{
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+			return System.IO.Path.Combine(ApplicationData, t4rName, toolWithVersionName);
+		}
+
+		/// <summary>
+		/// return the folder where to find the presets and other files
+		/// </summary>
+		public static string GetApplicationData()
+		{
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
+			string value = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			return Path.Combine(ApplicationData, value);
+		}
+
+		/// <summary>
+		/// The result is the full path of FileName under ApplicationData\product\subproduct. Any
+		/// missing folders are created one level at a time, and fileExistsAction says what to do
+		/// when the file already exists.
+		/// </summary>
+		public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
+		{
+			// PrepareFileName runs before the path is built, so the index suffixes added below are
+			// derived from the prepared name.
+			FileName = StringUtils.PrepareFileName(FileName);
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
+			string ApplicationData_SubProductSip40 = Properties.Resources.ApplicationData_SubProductSip40;
+			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string text2 = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
+			// Here, and only here, the CLT, OAK and DOCUMENTATION products read their subproduct
+			// folder from the StaticFolder key; the _HACK override below still takes precedence
+			// over it.
+			if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
+			{
+				text2 = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40StaticFolder", ApplicationData_SubProductSip40);
+			}
+
+			text2 = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", text2);
+			string path = Path.Combine(text, text2);
+			// FileName can carry subfolders of its own. They are split back out here so that they
+			// are created along with the product folders.
+			string text3 = Path.Combine(path, FileName);
+			string fileName = Path.GetFileName(text3);
+			path = Path.GetDirectoryName(text3);
+			string text4 = Path.Combine(ApplicationData, path);
+			if (!Directory.Exists(text4))
+			{
+				string[] array = path.Split(new char[]
+				{
+					'\\'
+				});
+				string text5 = ApplicationData;
+				string[] array2 = array;
+				foreach (string value in array2)
+				{
+					text5 = Path.Combine(text5, value);
+					if (!Directory.Exists(text5))
+					{
+						Directory.CreateDirectory(text5);
+					}
+				}
+			}
+			// With AddIndex, the number goes between the base name and the extension and counts up
+			// from 1 to the first name not in use, so "a.xml" becomes "a1.xml", then "a2.xml", and
+			// so on.
+			string text6 = text4 + "\\" + fileName;
+			if (File.Exists(text6))
+			{
+				switch (fileExistsAction)
+				{
+					case FileExistsAction.AddIndex:
+						{
+							int num4 = 1;
+							do
+							{
+								string path3 = Path.GetFileNameWithoutExtension(FileName) + num4 + Path.GetExtension(FileName);
+								text6 = Path.Combine(text4, path3);
+								num4++;
+							}
+							while (File.Exists(text6));
+							break;
+						}
+					case FileExistsAction.DeleteOrAddIndex:
+						// Delete is tried first. Only if it throws does the method fall back to an
+						// indexed name, so a locked file is left as it is and a new name is
+						// returned in its place.
+						try
+						{
+							File.Delete(text6);
+						}
+						catch (Exception)
+						{
+							int num2 = 1;
+							do
+							{
+								string path2 = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
+								text6 = Path.Combine(text4, path2);
+								num2++;
+							}
+							while (File.Exists(text6));
+						}
+						break;
+					case FileExistsAction.Delete:
+						InputOutputUtilities.DeleteFile(text6);
+						break;
+				}
+			}
+			return text6;
+		}
+
+
+		/// <summary>
+		/// Only the Delete action is acted on here. Every other action returns the existing path
+		/// unchanged.
+		/// </summary>
+		public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
+		{
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+
+			string text4 = Path.Combine(ApplicationData, Folder);
+			if (!Directory.Exists(text4))
+			{
+				string[] array = Folder.Split(new char[]
+				{
+					'\\'
+				});
+				string text5 = ApplicationData;
+				for (int i = 0; i <= array.Length - 1; i++)
+				{
+					text5 = text5 + "\\" + array[i];
+					if (!Directory.Exists(text5))
+					{
+						Directory.CreateDirectory(text5);
+					}
+				}
+			}
+			string result = Path.Combine(text4, FileName);
+			if (File.Exists(result) && fileExistsAction == FileExistsAction.Delete)
+			{
+				InputOutputUtilities.DeleteFile(result);
+			}
+			return result;
+		}
+
+
+		/// <summary>
+		/// return the file name in the given folder
+		/// </summary>
+		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
+		{
+			// When the folder is missing, this splits FileName rather than Folder into the parts
+			// to create. That means a plain file name such as "x.txt" ends up created as a
+			// directory under Folder.
+			string text4 = Folder;
+			if (!Directory.Exists(text4))
+			{
+				string[] array = FileName.Split(new char[]
+				{
+					'\\'
+				});
+				string text5 = Folder;
+				for (int i = 0; i <= array.Length - 1; i++)
+				{
+					text5 = text5 + "\\" + array[i];
+					if (!Directory.Exists(text5))
+					{
+						Directory.CreateDirectory(text5);
+					}
+				}
+			}
+			string text6 = text4 + "\\" + FileName;
+			if (File.Exists(text6))
+			{
+				switch (fileExistsAction)
+				{
+					case FileExistsAction.AddIndex:
+						{
+							int num4 = 1;
+							do
+							{
+								string path2 = Path.GetFileNameWithoutExtension(FileName) + num4 + Path.GetExtension(FileName);
+								text6 = Path.Combine(text4, path2);
+								num4++;
+							}
+							while (File.Exists(text6));
+							break;
+						}
+					case FileExistsAction.DeleteOrAddIndex:
+						try
+						{
+							File.Delete(text6);
+						}
+						catch (Exception)
+						{
+							int num2 = 1;
+							do
+							{
+								string path = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
+								text6 = Path.Combine(text4, path);
+								num2++;
+							}
+							while (File.Exists(text6));
+						}
+						break;
+					case FileExistsAction.Delete:
+						InputOutputUtilities.DeleteFile(text6);
+						break;
+				}
+			}
+			return text6;
+		}
+
+		public static string GetToolNameFolderName()
+		{
+			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
+			return ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+		}
+
+		/// <summary>
+		/// return the folder name in the given folder
+		/// </summary>
+		public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction)
+		{
+			// fileExistsAction is never read; the folder is only created when it is missing.
+			string result = Path.Combine(Folder, FolderName);
+			if (!Directory.Exists(result))
+			{
+				string[] array = FolderName.Split(new char[]
+				{
+					'\\'
+				});
+				string text5 = Folder;
+				for (int i = 0; i <= array.Length - 1; i++)
+				{
+					text5 = text5 + "\\" + array[i];
+					if (!Directory.Exists(text5))
+					{
+						Directory.CreateDirectory(text5);
+					}
+				}
+			}
+			return result;
+		}
+
+
+
+		/// <summary>
+		/// The file sits directly in the product folder, with no subproduct level, and FileName is
+		/// not passed through PrepareFileName.
+		/// </summary>
+		public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
+		{
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+
+			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
+
+			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string text4 = Path.Combine(ApplicationData, text);
+			if (!Directory.Exists(text4))
+			{
+				string[] array = text.Split(new char[]
+				{
+					'\\'
+				});
+				string text5 = ApplicationData;
+				for (int i = 0; i <= array.Length - 1; i++)
+				{
+					text5 = text5 + "\\" + array[i];
+					if (!Directory.Exists(text5))
+					{
+						Directory.CreateDirectory(text5);
+					}
+				}
+			}
+			string text6 = text4 + "\\" + FileName;
+			if (File.Exists(text6))
+			{
+				switch (fileExistsAction)
+				{
+					case FileExistsAction.AddIndex:
+						{
+							int num4 = 1;
+							do
+							{
+								string path2 = Path.GetFileNameWithoutExtension(FileName) + num4 + Path.GetExtension(FileName);
+								text6 = Path.Combine(text4, path2);
+								num4++;
+							}
+							while (File.Exists(text6));
+							break;
+						}
+					case FileExistsAction.DeleteOrAddIndex:
+						try
+						{
+							File.Delete(text6);
+						}
+						catch (Exception)
+						{
+							int num2 = 1;
+							do
+							{
+								string path = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
+								text6 = Path.Combine(text4, path);
+								num2++;
+							}
+							while (File.Exists(text6));
+						}
+						break;
+					case FileExistsAction.Delete:
+						InputOutputUtilities.DeleteFile(text6);
+						break;
+				}
+			}
+			return text6;
+		}
+		public static void SerializeXml(object oSerializationObject, string sFileName)
+		{
+			// Passing true deletes any existing file first, so each save replaces the previous
+			// one.
+			string text = GetFileName(sFileName, true);
+			Serializer.SerializeXml(oSerializationObject, text);
+		}
+
+		public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
+		{
+			string path = Path.Combine(productFolder, subProductFolder);
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string text = Path.Combine(ApplicationData,path);
+			if (!Directory.Exists(text))
+			{
+				string[] array = path.Split(new char[]
+				{
+					'\\'
+				});
+				string text2 = ApplicationData;
+				for (int i = 0; i <= array.Length - 1; i++)
+				{
+					text2 = text2 + "\\" + array[i];
+					if (!Directory.Exists(text2))
+					{
+						Directory.CreateDirectory(text2);
+					}
+				}
+			}
+			string fullPath = GetFullPath(text, sFileName, FileExistsAction.Delete);
+			Serializer.SerializeXml(oSerializationObject, fullPath);
+		}
+
+		public static void DeleteFile(string sFileName)
+		{
+			string fileName = GetFileName(sFileName, true);
+			InputOutputUtilities.DeleteFile(fileName);
+		}
+
+		/// <summary>
+		/// A missing file gives null rather than an exception; deserialisation errors still
+		/// propagate here, while the overload below that takes catchExceptions also returns null
+		/// for them.
+		/// </summary>
+		public static object DeserializeXml(Type oSerializationClass, string sFileName)
+		{
+			string fileName = GetFileName(sFileName, false);
+			object result;
+			if (File.Exists(fileName))
+			{
+				result = Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
+			}
+			else
+			{
+				result = null;
+			}
+			return result;
+		}
+
+		public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
+		{
+			string path = Path.Combine(productFolder, subProductFolder);
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string fullPath = GetFullPath(Path.Combine(ApplicationData, path), sFileName, FileExistsAction.None);
+			object result;
+			if (File.Exists(fullPath))
+			{
+				result = Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
+			}
+			else
+			{
+				result = null;
+			}
+			return result;
+		}
+
+		public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
+		{
+			string path = Path.Combine(productFolder, subProductFolder);
+			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			return GetFullPath(Path.Combine(ApplicationData,path), sFileName, FileExistsAction.None);
+		}
+
+		public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
+		{
+			string text = folder + "\\" + FileName;
+			if (File.Exists(text))
+			{
+				switch (fileExistsAction)
+				{
+					case FileExistsAction.AddIndex:
+						{
+							int num2 = 1;
+							do
+							{
+								string path = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
+								text = Path.Combine(folder, path);
+								num2++;
+							}
+							while (File.Exists(text));
+							break;
+						}
+					case FileExistsAction.DeleteOrAddIndex:
+						try
+						{
+							File.Delete(text);
+						}
+						catch (Exception)
+						{
+							int num = 1;
+							do
+							{
+								string path2 = Path.GetFileNameWithoutExtension(FileName) + num + Path.GetExtension(FileName);
+								text = Path.Combine(folder, path2);
+								num++;
+							}
+							while (File.Exists(text));
+						}
+						break;
+					case FileExistsAction.Delete:
+						InputOutputUtilities.DeleteFile(text);
+						break;
+				}
+			}
+			return text;
+		}
+        public static bool CheckWritePermissionsInApplicationDataFolder()
+        {
+            try
+            {
+                string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+                string keyPath2 = Path.Combine(Properties.Resources.ApplicationData_ProductSip40, Properties.Resources.ApplicationData_SubProductSip40);
+                string text = Path.Combine(folderPath, keyPath2);
+
+                string path = text + "\\" + "test_Permissions.txt";
+                if (Directory.Exists(text))
+                {
+                    using (FileStream stream = new FileStream(path, FileMode.Create))
+                    {
+                        using (TextWriter writer = new StreamWriter(stream))
+                        {
+                            writer.WriteLine("some text");
+                        }
+                    }
+
+                    File.Delete(path);
+                }
+                else
+                {
+                    path = folderPath + "\\" + "test_Permissions.txt";
+
+                    using (FileStream stream = new FileStream(path, FileMode.Create))
+                    {
+                        using (TextWriter writer = new StreamWriter(stream))
+                        {
+                            writer.WriteLine("sometext");
+                        }
+                    }
+
+                    File.Delete(path);
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
+        {
+            try
+            {
+                string path = folder + "\\" + "test_Permissions.txt";
+
+                if (Directory.Exists(folder))
+                {
+                    using (FileStream stream = new FileStream(path, FileMode.Create))
+                    {
+                        using (TextWriter writer = new StreamWriter(stream))
+                        {
+                            writer.WriteLine("some text");
+                        }
+                    }
+
+                    File.Delete(path);
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
+        }
+
+
+        /// <summary>
+        /// catchExceptions is never read; exceptions are always caught and turned into null.
+        /// </summary>
+        public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
+        {
+            try
+            {
+                string fileName = GetFileName(sFileName, false);
+                object result;
+                if (File.Exists(fileName))
+                {
+                    result = Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
+                }
+                else
+                {
+                    result = null;
+                }
+                return result;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+        
+
+        public static object DeserializeXmlFromPath(Type oSerializationClass, string fullPath, bool useCanDeserializeToCheck = false)
+        {
+            object result;
+            if (File.Exists(fullPath))
+            {
+                result = Serializer.DeserializeXml(oSerializationClass, fullPath,false, useCanDeserializeToCheck);
+            }
+            else
+            {
+                result = null;
+            }
+            return result;
+        }
+
+
+        public static string GetFilePath(string sFileName)
+        {
+            return GetFileName(sFileName, false);
+        }
+
+        /// <summary>
+        /// The old file is copied and then deleted rather than moved; any existing target is
+        /// deleted beforehand. Every failure is swallowed, so the caller gets no sign that the
+        /// rename failed.
+        /// </summary>
+        public static void RenameFile(string pathOld, string pathNew)
+        {
+            try
+            {
+                string path = GetFileName(pathOld, false);
+                string destFileName = GetFileName(pathNew, true);
+
+                File.Copy(path, destFileName);
+                File.Delete(path);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
+        {
+            Serializer.SerializeXml(oSerializationObject, fullPath);
+        }
+
+
+        /// <summary>
+        /// The new content is written to a temp file, the temp file is given the original
+        /// timestamps, and only then is it copied over the target. If any of this throws, the
+        /// method falls back to a plain write that keeps no timestamps.
+        /// </summary>
+        public static void SerializeXmlWithPreservedDates(object oSerializationObject, string fullPath)
+        {
+            if (File.Exists(fullPath))
+            {
+
+                try
+                {
+                    // retain the time
+
+                    string tmp = FileNameUtils.GetFileTempName(fullPath);
+
+                    // The variable names are swapped: creationTime holds the last write time and
+                    // dt holds the creation time. They are applied in matching pairs below, so the
+                    // result is still correct.
+                    DateTime creationTime = FileInfoUtils.GetLastWriteTime(fullPath);
+                    DateTime dt = FileInfoUtils.GetCreationTime(fullPath);
+
+                    // save on temp file
+                    Serializer.SerializeXml(oSerializationObject, tmp);
+
+                    // set creationtime the same (on new file)
+                    FileInfoUtils.SetCreationTime(tmp, dt);
+
+                    // set LastWriteTime the same (on new file)
+                    FileInfoUtils.SetLastWriteTime(tmp, creationTime);
+
+                    // copy on real file
+                    InputOutputUtilities.CopyFile(tmp, fullPath);
+
+                    // delete tmp file
+                    InputOutputUtilities.DeleteFile(tmp);
+                }
+                catch
+                {
+                    // dont retain the time
+                    Serializer.SerializeXml(oSerializationObject, fullPath);
+                }
+            }
+            else
+            {
+                // dont retain the time
+                Serializer.SerializeXml(oSerializationObject, fullPath);
+            }
+        }
+
+
+        public static string GetFolderPath(string productFolder, string subProductFolder)
+        {
+            string path = Path.Combine(productFolder, subProductFolder);
+            var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            return Path.Combine(ApplicationData, path);
+        }
+
+        public static void DeleteFileByFullPath(string fullPath)
+        {
+            try
+            {
+                File.Delete(fullPath);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Any existing destination is deleted first. An empty string signals that the copy failed.
+        /// </summary>
+        public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
+        {
+            string text = GetFileName(destinationFileName, true);
+
+            try
+            {
+                File.Copy(sourceFullFileName, text);
+                return text;
+            }
+            catch
+            {
+            }
+
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Entries are stored under the key "T4B " plus the display name. Old plain, "T4B " and
+        /// "T4R " entries are removed first, so the loop below only finds a match if the host keeps
+        /// an entry under that key after the removal.
+        /// </summary>
+        public static void SetLibraryPaths(UIControlledApplication application, string displayName, string libraryPath)
+        {
+            RemoveFromLibraryPath(application, displayName);
+
+            var paths = application.ControlledApplication.GetLibraryPaths();
+
+            displayName = "T4B " + displayName;
+
+            foreach (KeyValuePair<string, string> item in paths)
+            {
+                if (item.Key.Equals(displayName))
+                {
+                    if (!item.Value.Equals(libraryPath))
+                    {
+                        // Changing the dictionary invalidates the enumeration, but the return that
+                        // follows leaves the loop before it moves on to the next item.
+                        paths.Remove(item);
+                        paths.Add(displayName, libraryPath);
+                        application.ControlledApplication.SetLibraryPaths(paths);
+                    }
+                    return;
+                }
+            }
+
+            paths.Add(displayName, libraryPath);
+            application.ControlledApplication.SetLibraryPaths(paths);
+        }
+
+        public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
+        {
+        }
+
+        /// <summary>
+        /// This removes the plain, "T4B " and "T4R " forms of the name, and writes back to the host
+        /// only when something was actually removed. Any error is swallowed.
+        /// </summary>
+        public static void RemoveFromLibraryPath(UIControlledApplication application, string displayName)
+        {
+            try
+            {
+                var paths = application.ControlledApplication.GetLibraryPaths();
+
+                string key = "T4B " + displayName;
+
+                bool removed = false;
+
+                if (paths.ContainsKey(displayName))
+                {
+                    paths.Remove(displayName);
+                    removed = true;
+                }
+
+                if (paths.ContainsKey(key))
+                {
+                    paths.Remove(key);
+                    removed = true;
+                }
+
+                key = "T4R " + displayName;
+
+                if (paths.ContainsKey(key))
+                {
+                    paths.Remove(key);
+                    removed = true;
+                }
+
+                if (removed)
+                    application.ControlledApplication.SetLibraryPaths(paths);
+            }
+            catch 
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace GarvoLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class GlobalGeometryView : UserControl
+    {
+        /// <summary>
+        /// Markup only; content is bound through DataContext.
+        /// </summary>
+        public GlobalGeometryView()
+        {
+            InitializeComponent();
+        }
+    }
+}

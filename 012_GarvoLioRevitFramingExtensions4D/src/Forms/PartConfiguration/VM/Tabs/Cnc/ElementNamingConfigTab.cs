@@ -1,0 +1,31 @@
+using GarvoLio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using GarvoLio.Revit.FramingExtensions4D.Classes.Utils;
+using GarvoLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
+
+namespace GarvoLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    /// <summary>
+    /// Element identification tab built for AdvancedConfigVM. It reuses the TAG
+    /// "ElementIdNameConfigTab", so the TAG does not tell it apart from ElementIdNameConfigTab.
+    /// </summary>
+    public class ElementNamingConfigTab : MouseMoveChangeImageTabBase
+    {
+        public ElementNamingConfigTab()
+        {
+            TAG = "ElementIdNameConfigTab";
+            // Falls back to "Element Identification" when no localized text is found.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionElementIdentification", "Element Identification");
+
+            BaseImagePath = @"pack://application:,,,/GarvoLio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            BaseImageName = @"CNC_Mark_Tab";
+            SetDefaultImages();
+        }
+
+        /// <summary>
+        /// Has no body.
+        /// </summary>
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+        }
+    }
+}
