@@ -243,20 +243,17 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
 		{
-			// When the folder is missing, this splits FileName rather than Folder into the parts
-			// to create. That means a plain file name such as "x.txt" ends up created as a
-			// directory under Folder.
 			string text4 = Folder;
 			if (!Directory.Exists(text4))
 			{
-				string[] array = FileName.Split(new char[]
+				string[] array = Folder.Split(new char[]
 				{
 					'\\'
 				});
-				string text5 = Folder;
+				string text5 = "";
 				for (int i = 0; i <= array.Length - 1; i++)
 				{
-					text5 = text5 + "\\" + array[i];
+					text5 = text5 + array[i] + "\\";
 					if (!Directory.Exists(text5))
 					{
 						Directory.CreateDirectory(text5);

@@ -1,0 +1,7 @@
+namespace GarvoLio.Revit.ExcelReader.Utils
+{
+    interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}
