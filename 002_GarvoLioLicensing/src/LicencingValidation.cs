@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using GarvoLio.LoggingUtility.ExceptionHandlingForms;
 using Sp.Agent;
-using Sp.Agent.Distributor;
-using Sp.Agent.Local;
 
 namespace GarvoLio.Licensing
 {
