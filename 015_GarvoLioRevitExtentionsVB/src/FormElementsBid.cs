@@ -1,12 +1,9 @@
 using GarvoLio.Common;
 using Autodesk;
 using Autodesk.Revit;
-using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Analysis;
 using Autodesk.Revit.UI;
 using GarvoLio.Revit.Extentions;
-using GarvoLio.Revit.UnitUtilities;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 

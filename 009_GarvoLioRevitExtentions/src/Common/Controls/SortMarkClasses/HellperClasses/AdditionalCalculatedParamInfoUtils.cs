@@ -1,6 +1,5 @@
 using GarvoLio.BimCore.Enums;
 using GarvoLio.BimCore.Models.Parameters;
-using GarvoLio.ElementExtentions;
 using GarvoLio.Revit.Extentions.Utilities;
 using Autodesk.Revit.DB;
 

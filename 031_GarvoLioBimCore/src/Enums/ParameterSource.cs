@@ -1,0 +1,7 @@
+namespace GarvoLio.BimCore.Enums
+{
+    public enum ParameterSource
+    {
+        Internal
+    }
+}
