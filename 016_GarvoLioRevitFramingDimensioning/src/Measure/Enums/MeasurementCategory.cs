@@ -1,0 +1,8 @@
+namespace GarvoLio.Revit.FramingDimensioning.BusinessLogic.Measure.Enums
+{
+    public enum MeasurementCategory
+    {
+        Pitch,
+        Sloped
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarvoLio.WorkshopDrawings.Assembly.Log
+{
+    public enum ReportItemType
+    {
+        Error
+    }
+}

@@ -1,0 +1,6 @@
+namespace GarvoLio.WorkshopDrawings.TextNote
+{
+    public class TextNoteGeneralSettings
+    {
+    }
+}
