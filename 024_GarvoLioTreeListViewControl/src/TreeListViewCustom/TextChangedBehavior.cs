@@ -1,0 +1,6 @@
+namespace GarvoLio.TreeListViewControl.TreeListViewCustom
+{
+    public class TextChangedBehavior
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GarvoLio.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}
