@@ -1,5 +1,4 @@
 using GarvoLio.Revit.Extentions;
-using GarvoLio.Revit.FramingExtensions4D.Forms.DefaultConfig;
 using GarvoLio.Revit.FramingExtensions4D.Forms.RP;
 
 namespace GarvoLio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel

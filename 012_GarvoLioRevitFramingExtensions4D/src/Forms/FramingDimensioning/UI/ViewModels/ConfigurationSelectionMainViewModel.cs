@@ -1,0 +1,8 @@
+using GarvoLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace GarvoLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class ConfigurationSelectionMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GarvoLio.Repository.Data.Factory.Interfaces
+{
+    public interface IFactory<T>
+    {
+        T Construct();
+    }
+}
