@@ -160,6 +160,7 @@ namespace GarvoLio.Tests
             Assert.Equal("WindowFraming_Header", wall.GetPreviewImage("WindowFraming", StudType.TopSupportHeaderStud));
             Assert.Equal("WallFraming_Bottom_Plate_Cut", wall.GetPreviewImage("Bottom_Plate_Cut", StudType.BottomStud));
             Assert.Equal("OpeningFrame", wall.GetPreviewImage("WallFraming", StudType.INVALID));
+            Assert.Equal("FloorWindowFraming", TreeNodesInfoVM.GetFloorInfo().GetPreviewImage("WindowFraming", StudType.NoggingStud));
 
             Assert.Equal("FloorWallFraming_Top_Plate", TreeNodesInfoVM.GetFloorInfo().GetPreviewImage("WallFraming", StudType.TopStud));
             Assert.Equal("LogNogging", TreeNodesInfoVM.GetSidingInfo(FrameHostType.WallFrame).GetPreviewImage("Nogging", StudType.NoggingStud));

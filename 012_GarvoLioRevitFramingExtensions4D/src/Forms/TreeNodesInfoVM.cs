@@ -65,7 +65,7 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms
             FramingLocalizationUtils.GetString("globalCaptionWindowFraming"),
             "pack://application:,,,/GarvoLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
             "WindowFraming",
-            "pack://application:,,,/GarvoLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+            "WindowFraming");
         public TreeNodeInfoVM WindowFraming
         {
             get => _windowFraming;
