@@ -88,10 +88,17 @@ namespace GarvoLio.Tests
             RenameFile("preset.xml", "renamed.xml");
             Assert.Null(DeserializeXml(typeof(Preset), "preset.xml"));
             Assert.Equal("one", ((Preset)DeserializeXml(typeof(Preset), "renamed.xml")).Name);
+            RenameFile("preset.xml", "renamed.xml");
+            Assert.Equal("one", ((Preset)DeserializeXml(typeof(Preset), "renamed.xml")).Name);
+            SerializeXml(new Preset { Name = "three" }, "preset.xml");
+            RenameFile("preset.xml", "renamed.xml");
+            Assert.Equal("three", ((Preset)DeserializeXml(typeof(Preset), "renamed.xml")).Name);
 
             string copy = CopyFile2IsolatedStorage(GetFilePath("renamed.xml"), "copy.xml");
             Assert.True(File.Exists(copy));
-            Assert.Equal(string.Empty, CopyFile2IsolatedStorage(GetFilePath("nothing.xml"), "copy2.xml"));
+            Assert.Equal(string.Empty, CopyFile2IsolatedStorage(GetFilePath("nothing.xml"), "copy.xml"));
+            Assert.True(File.Exists(copy));
+            Assert.Equal(copy, CopyFile2IsolatedStorage(GetFilePath("renamed.xml"), "copy.xml"));
             DeleteFile("copy.xml");
             Assert.False(File.Exists(copy));
 

@@ -656,18 +656,18 @@ namespace GarvoLio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// The old file is copied and then deleted rather than moved; any existing target is
-        /// deleted beforehand. Every failure is swallowed, so the caller gets no sign that the
-        /// rename failed.
+        /// The old file is copied and then deleted rather than moved; the copy overwrites any
+        /// existing target, so a failed copy leaves the target as it was. Every failure is
+        /// swallowed, so the caller gets no sign that the rename failed.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string path = GetFileName(pathOld, false);
-                string destFileName = GetFileName(pathNew, true);
+                string destFileName = GetFileName(pathNew, false);
 
-                File.Copy(path, destFileName);
+                File.Copy(path, destFileName, true);
                 File.Delete(path);
             }
             catch (Exception)
@@ -751,15 +751,16 @@ namespace GarvoLio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Any existing destination is deleted first. An empty string signals that the copy failed.
+        /// Any existing destination is overwritten, and kept when the copy fails. An empty string
+        /// signals that the copy failed.
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string text = GetFileName(destinationFileName, true);
+            string text = GetFileName(destinationFileName, false);
 
             try
             {
-                File.Copy(sourceFullFileName, text);
+                File.Copy(sourceFullFileName, text, true);
                 return text;
             }
             catch
