@@ -137,6 +137,13 @@ namespace GarvoLio.Tests
             Assert.Equal("A-Plan 2", view.Name);
             Assert.True(config.SetViewName(null, "Plan"));
             Assert.Single(AssemblyErrorLoger.Items);
+            Assert.False(config.SetViewName(new DeletedView(doc), "Plan"));
+        }
+
+        private class DeletedView : View
+        {
+            public DeletedView(Document document) : base(document) { }
+            public override string Name { get => throw new System.InvalidOperationException("The view was deleted."); set { } }
         }
 
         [Fact]

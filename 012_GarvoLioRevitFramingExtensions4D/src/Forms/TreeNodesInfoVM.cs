@@ -341,8 +341,8 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/GarvoLio.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            _nogging2.PreviewResourceImage = "Bridging";
             // This runs after the floor/roof node set is taken over, so these host-specific
             // nogging icons win over the ones GetFloorInfo/GetRoofInfo set. Example: a FloorFrame
             // host uses the icon under Tree\FloorFrame\Noging.png.

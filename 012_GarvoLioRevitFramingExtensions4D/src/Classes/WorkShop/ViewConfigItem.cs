@@ -72,9 +72,11 @@ namespace GarvoLio.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
-            // Also reached when the view is null, when the combined name is blank, or after any
-            // exception.
+            catch
+            {
+                return false;
+            }
+            // Also reached when the view is null or when the combined name is blank.
             return true;
         }
     }

@@ -145,14 +145,15 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             {
                 this.Width = _widthOnStart;
                 (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");
-                this.Title = _title;
+                this.Title = _title ?? this.Title;
             }
             else
             {
                 this.Width = _widthCollapsed;
                 (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
                 // The title is cleared while collapsed, since at 59 units wide there is no room to
-                // show it.
+                // show it. Without a title argument the current one is kept for the expand.
+                _title = _title ?? this.Title;
                 this.Title = "";
             }
         }

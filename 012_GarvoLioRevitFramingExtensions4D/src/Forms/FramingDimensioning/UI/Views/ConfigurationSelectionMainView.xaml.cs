@@ -38,13 +38,19 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         }
 
         /// <summary>
-        /// Setting DialogResult closes a modal dialog; the following Close covers the case where
-        /// the window was not shown modally.
+        /// Setting DialogResult closes a modal dialog; on a window that was not shown modally it
+        /// throws, and the following Close closes the window.
         /// </summary>
         private void CloseView(bool result)
         {
             ((ConfigurationSelectionMainViewModel)this.DataContext).Close -= CloseView;
-            this.DialogResult = result;
+            try
+            {
+                this.DialogResult = result;
+            }
+            catch (System.InvalidOperationException)
+            {
+            }
             Close();
         }
     }
