@@ -667,7 +667,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
                 string path = GetFileName(pathOld, false);
                 string destFileName = GetFileName(pathNew, false);
 
-                File.Copy(path, destFileName, true);
+                InputOutputUtilities.CopyFile(path, destFileName);
                 File.Delete(path);
             }
             catch (Exception)
@@ -760,7 +760,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
             try
             {
-                File.Copy(sourceFullFileName, text, true);
+                InputOutputUtilities.CopyFile(sourceFullFileName, text);
                 return text;
             }
             catch
