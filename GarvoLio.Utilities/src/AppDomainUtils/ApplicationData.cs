@@ -43,12 +43,12 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
 			string ApplicationData_SubProductSip40 = Properties.Resources.ApplicationData_SubProductSip40;
-			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
-			string value = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
 			// A value stored under the _HACK key replaces the subproduct folder that was worked
 			// out on the line above.
-			value = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", value);
-			string path = Path.Combine(text, value);
+			subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", subProductFolder);
+			string path = Path.Combine(productFolder, subProductFolder);
 			return Path.Combine(ApplicationData, path);
 		}
 
@@ -72,9 +72,8 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		{
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
-			string value = toolName;
-			string path = Path.Combine(text, value);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string path = Path.Combine(productFolder, toolName);
 			string ret = Path.Combine(ApplicationData, path);
 
 			if (createIfNotExist)
@@ -102,8 +101,8 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		{
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-			string value = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
-			return Path.Combine(ApplicationData, value);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			return Path.Combine(ApplicationData, productFolder);
 		}
 
 		/// <summary>
@@ -120,59 +119,58 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
 			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
 			string ApplicationData_SubProductSip40 = Properties.Resources.ApplicationData_SubProductSip40;
-			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
-			string text2 = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
 			// Here, and only here, the CLT, OAK and DOCUMENTATION products read their subproduct
 			// folder from the StaticFolder key; the _HACK override below still takes precedence
 			// over it.
 			if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
 			{
-				text2 = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40StaticFolder", ApplicationData_SubProductSip40);
+				subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40StaticFolder", ApplicationData_SubProductSip40);
 			}
 
-			text2 = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", text2);
-			string path = Path.Combine(text, text2);
+			subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", subProductFolder);
+			string path = Path.Combine(productFolder, subProductFolder);
 			// FileName can carry subfolders of its own. They are split back out here so that they
 			// are created along with the product folders.
-			string text3 = Path.Combine(path, FileName);
-			string fileName = Path.GetFileName(text3);
-			path = Path.GetDirectoryName(text3);
-			string text4 = Path.Combine(ApplicationData, path);
-			if (!Directory.Exists(text4))
+			string relativeFilePath = Path.Combine(path, FileName);
+			string fileName = Path.GetFileName(relativeFilePath);
+			path = Path.GetDirectoryName(relativeFilePath);
+			string folder = Path.Combine(ApplicationData, path);
+			if (!Directory.Exists(folder))
 			{
-				string[] array = path.Split(new char[]
+				string[] folderNames = path.Split(new char[]
 				{
 					'\\'
 				});
-				string text5 = ApplicationData;
-				string[] array2 = array;
-				foreach (string value in array2)
+				string currentFolder = ApplicationData;
+				foreach (string folderName in folderNames)
 				{
-					text5 = Path.Combine(text5, value);
-					if (!Directory.Exists(text5))
+					currentFolder = Path.Combine(currentFolder, folderName);
+					if (!Directory.Exists(currentFolder))
 					{
-						Directory.CreateDirectory(text5);
+						Directory.CreateDirectory(currentFolder);
 					}
 				}
 			}
 			// With AddIndex, the number goes between the base name and the extension and counts up
 			// from 1 to the first name not in use, so "a.xml" becomes "a1.xml", then "a2.xml", and
 			// so on.
-			string text6 = text4 + "\\" + fileName;
-			if (File.Exists(text6))
+			string filePath = folder + "\\" + fileName;
+			if (File.Exists(filePath))
 			{
 				switch (fileExistsAction)
 				{
 					case FileExistsAction.AddIndex:
 						{
-							int num4 = 1;
+							int index = 1;
 							do
 							{
-								string path3 = Path.GetFileNameWithoutExtension(FileName) + num4 + Path.GetExtension(FileName);
-								text6 = Path.Combine(text4, path3);
-								num4++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text6));
+							while (File.Exists(filePath));
 							break;
 						}
 					case FileExistsAction.DeleteOrAddIndex:
@@ -181,26 +179,26 @@ namespace GarvoLio.Utilities.AppDomainUtils
 						// returned in its place.
 						try
 						{
-							File.Delete(text6);
+							File.Delete(filePath);
 						}
 						catch (Exception)
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path2 = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
-								text6 = Path.Combine(text4, path2);
-								num2++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text6));
+							while (File.Exists(filePath));
 						}
 						break;
 					case FileExistsAction.Delete:
-						InputOutputUtilities.DeleteFile(text6);
+						InputOutputUtilities.DeleteFile(filePath);
 						break;
 				}
 			}
-			return text6;
+			return filePath;
 		}
 
 
@@ -210,26 +208,26 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
 		{
-			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+			var localApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 
-			string text4 = Path.Combine(ApplicationData, Folder);
-			if (!Directory.Exists(text4))
+			string folder = Path.Combine(localApplicationData, Folder);
+			if (!Directory.Exists(folder))
 			{
-				string[] array = Folder.Split(new char[]
+				string[] folderNames = Folder.Split(new char[]
 				{
 					'\\'
 				});
-				string text5 = ApplicationData;
-				for (int i = 0; i <= array.Length - 1; i++)
+				string currentFolder = localApplicationData;
+				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
-					text5 = text5 + "\\" + array[i];
-					if (!Directory.Exists(text5))
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder))
 					{
-						Directory.CreateDirectory(text5);
+						Directory.CreateDirectory(currentFolder);
 					}
 				}
 			}
-			string result = Path.Combine(text4, FileName);
+			string result = Path.Combine(folder, FileName);
 			if (File.Exists(result) && fileExistsAction == FileExistsAction.Delete)
 			{
 				InputOutputUtilities.DeleteFile(result);
@@ -243,63 +241,62 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
 		{
-			string text4 = Folder;
-			if (!Directory.Exists(text4))
+			if (!Directory.Exists(Folder))
 			{
-				string[] array = Folder.Split(new char[]
+				string[] folderNames = Folder.Split(new char[]
 				{
 					'\\'
 				});
-				string text5 = "";
-				for (int i = 0; i <= array.Length - 1; i++)
+				string currentFolder = "";
+				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
-					text5 = text5 + array[i] + "\\";
-					if (!Directory.Exists(text5))
+					currentFolder = currentFolder + folderNames[i] + "\\";
+					if (!Directory.Exists(currentFolder))
 					{
-						Directory.CreateDirectory(text5);
+						Directory.CreateDirectory(currentFolder);
 					}
 				}
 			}
-			string text6 = text4 + "\\" + FileName;
-			if (File.Exists(text6))
+			string filePath = Folder + "\\" + FileName;
+			if (File.Exists(filePath))
 			{
 				switch (fileExistsAction)
 				{
 					case FileExistsAction.AddIndex:
 						{
-							int num4 = 1;
+							int index = 1;
 							do
 							{
-								string path2 = Path.GetFileNameWithoutExtension(FileName) + num4 + Path.GetExtension(FileName);
-								text6 = Path.Combine(text4, path2);
-								num4++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(Folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text6));
+							while (File.Exists(filePath));
 							break;
 						}
 					case FileExistsAction.DeleteOrAddIndex:
 						try
 						{
-							File.Delete(text6);
+							File.Delete(filePath);
 						}
 						catch (Exception)
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
-								text6 = Path.Combine(text4, path);
-								num2++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(Folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text6));
+							while (File.Exists(filePath));
 						}
 						break;
 					case FileExistsAction.Delete:
-						InputOutputUtilities.DeleteFile(text6);
+						InputOutputUtilities.DeleteFile(filePath);
 						break;
 				}
 			}
-			return text6;
+			return filePath;
 		}
 
 		public static string GetToolNameFolderName()
@@ -317,17 +314,17 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string result = Path.Combine(Folder, FolderName);
 			if (!Directory.Exists(result))
 			{
-				string[] array = FolderName.Split(new char[]
+				string[] folderNames = FolderName.Split(new char[]
 				{
 					'\\'
 				});
-				string text5 = Folder;
-				for (int i = 0; i <= array.Length - 1; i++)
+				string currentFolder = Folder;
+				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
-					text5 = text5 + "\\" + array[i];
-					if (!Directory.Exists(text5))
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder))
 					{
-						Directory.CreateDirectory(text5);
+						Directory.CreateDirectory(currentFolder);
 					}
 				}
 			}
@@ -346,95 +343,95 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
 			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
 
-			string text = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
-			string text4 = Path.Combine(ApplicationData, text);
-			if (!Directory.Exists(text4))
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string folder = Path.Combine(ApplicationData, productFolder);
+			if (!Directory.Exists(folder))
 			{
-				string[] array = text.Split(new char[]
+				string[] folderNames = productFolder.Split(new char[]
 				{
 					'\\'
 				});
-				string text5 = ApplicationData;
-				for (int i = 0; i <= array.Length - 1; i++)
+				string currentFolder = ApplicationData;
+				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
-					text5 = text5 + "\\" + array[i];
-					if (!Directory.Exists(text5))
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder))
 					{
-						Directory.CreateDirectory(text5);
+						Directory.CreateDirectory(currentFolder);
 					}
 				}
 			}
-			string text6 = text4 + "\\" + FileName;
-			if (File.Exists(text6))
+			string filePath = folder + "\\" + FileName;
+			if (File.Exists(filePath))
 			{
 				switch (fileExistsAction)
 				{
 					case FileExistsAction.AddIndex:
 						{
-							int num4 = 1;
+							int index = 1;
 							do
 							{
-								string path2 = Path.GetFileNameWithoutExtension(FileName) + num4 + Path.GetExtension(FileName);
-								text6 = Path.Combine(text4, path2);
-								num4++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text6));
+							while (File.Exists(filePath));
 							break;
 						}
 					case FileExistsAction.DeleteOrAddIndex:
 						try
 						{
-							File.Delete(text6);
+							File.Delete(filePath);
 						}
 						catch (Exception)
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
-								text6 = Path.Combine(text4, path);
-								num2++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text6));
+							while (File.Exists(filePath));
 						}
 						break;
 					case FileExistsAction.Delete:
-						InputOutputUtilities.DeleteFile(text6);
+						InputOutputUtilities.DeleteFile(filePath);
 						break;
 				}
 			}
-			return text6;
+			return filePath;
 		}
 		public static void SerializeXml(object oSerializationObject, string sFileName)
 		{
 			// Passing true deletes any existing file first, so each save replaces the previous
 			// one.
-			string text = GetFileName(sFileName, true);
-			Serializer.SerializeXml(oSerializationObject, text);
+			string fileName = GetFileName(sFileName, true);
+			Serializer.SerializeXml(oSerializationObject, fileName);
 		}
 
 		public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
 		{
 			string path = Path.Combine(productFolder, subProductFolder);
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string text = Path.Combine(ApplicationData,path);
-			if (!Directory.Exists(text))
+			string folder = Path.Combine(ApplicationData,path);
+			if (!Directory.Exists(folder))
 			{
-				string[] array = path.Split(new char[]
+				string[] folderNames = path.Split(new char[]
 				{
 					'\\'
 				});
-				string text2 = ApplicationData;
-				for (int i = 0; i <= array.Length - 1; i++)
+				string currentFolder = ApplicationData;
+				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
-					text2 = text2 + "\\" + array[i];
-					if (!Directory.Exists(text2))
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder))
 					{
-						Directory.CreateDirectory(text2);
+						Directory.CreateDirectory(currentFolder);
 					}
 				}
 			}
-			string fullPath = GetFullPath(text, sFileName, FileExistsAction.Delete);
+			string fullPath = GetFullPath(folder, sFileName, FileExistsAction.Delete);
 			Serializer.SerializeXml(oSerializationObject, fullPath);
 		}
 
@@ -452,16 +449,11 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		public static object DeserializeXml(Type oSerializationClass, string sFileName)
 		{
 			string fileName = GetFileName(sFileName, false);
-			object result;
 			if (File.Exists(fileName))
 			{
-				result = Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
+				return Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
 			}
-			else
-			{
-				result = null;
-			}
-			return result;
+			return null;
 		}
 
 		public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
@@ -469,16 +461,11 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string path = Path.Combine(productFolder, subProductFolder);
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			string fullPath = GetFullPath(Path.Combine(ApplicationData, path), sFileName, FileExistsAction.None);
-			object result;
 			if (File.Exists(fullPath))
 			{
-				result = Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
+				return Serializer.DeserializeXml(oSerializationClass, fullPath, false, false);
 			}
-			else
-			{
-				result = null;
-			}
-			return result;
+			return null;
 		}
 
 		public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
@@ -490,57 +477,57 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
 		public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
 		{
-			string text = folder + "\\" + FileName;
-			if (File.Exists(text))
+			string filePath = folder + "\\" + FileName;
+			if (File.Exists(filePath))
 			{
 				switch (fileExistsAction)
 				{
 					case FileExistsAction.AddIndex:
 						{
-							int num2 = 1;
+							int index = 1;
 							do
 							{
-								string path = Path.GetFileNameWithoutExtension(FileName) + num2 + Path.GetExtension(FileName);
-								text = Path.Combine(folder, path);
-								num2++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text));
+							while (File.Exists(filePath));
 							break;
 						}
 					case FileExistsAction.DeleteOrAddIndex:
 						try
 						{
-							File.Delete(text);
+							File.Delete(filePath);
 						}
 						catch (Exception)
 						{
-							int num = 1;
+							int index = 1;
 							do
 							{
-								string path2 = Path.GetFileNameWithoutExtension(FileName) + num + Path.GetExtension(FileName);
-								text = Path.Combine(folder, path2);
-								num++;
+								string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+								filePath = Path.Combine(folder, indexedFileName);
+								index++;
 							}
-							while (File.Exists(text));
+							while (File.Exists(filePath));
 						}
 						break;
 					case FileExistsAction.Delete:
-						InputOutputUtilities.DeleteFile(text);
+						InputOutputUtilities.DeleteFile(filePath);
 						break;
 				}
 			}
-			return text;
+			return filePath;
 		}
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
             try
             {
                 string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string keyPath2 = Path.Combine(Properties.Resources.ApplicationData_ProductSip40, Properties.Resources.ApplicationData_SubProductSip40);
-                string text = Path.Combine(folderPath, keyPath2);
+                string productPath = Path.Combine(Properties.Resources.ApplicationData_ProductSip40, Properties.Resources.ApplicationData_SubProductSip40);
+                string folder = Path.Combine(folderPath, productPath);
 
-                string path = text + "\\" + "test_Permissions.txt";
-                if (Directory.Exists(text))
+                string path = folder + "\\" + "test_Permissions.txt";
+                if (Directory.Exists(folder))
                 {
                     using (FileStream stream = new FileStream(path, FileMode.Create))
                     {
@@ -617,16 +604,11 @@ namespace GarvoLio.Utilities.AppDomainUtils
             try
             {
                 string fileName = GetFileName(sFileName, false);
-                object result;
                 if (File.Exists(fileName))
                 {
-                    result = Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
+                    return Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
                 }
-                else
-                {
-                    result = null;
-                }
-                return result;
+                return null;
             }
             catch (Exception)
             {
@@ -637,16 +619,11 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static object DeserializeXmlFromPath(Type oSerializationClass, string fullPath, bool useCanDeserializeToCheck = false)
         {
-            object result;
             if (File.Exists(fullPath))
             {
-                result = Serializer.DeserializeXml(oSerializationClass, fullPath,false, useCanDeserializeToCheck);
+                return Serializer.DeserializeXml(oSerializationClass, fullPath,false, useCanDeserializeToCheck);
             }
-            else
-            {
-                result = null;
-            }
-            return result;
+            return null;
         }
 
 
@@ -695,28 +672,25 @@ namespace GarvoLio.Utilities.AppDomainUtils
                 {
                     // retain the time
 
-                    string tmp = FileNameUtils.GetFileTempName(fullPath);
+                    string tempFileName = FileNameUtils.GetFileTempName(fullPath);
 
-                    // The variable names are swapped: creationTime holds the last write time and
-                    // dt holds the creation time. They are applied in matching pairs below, so the
-                    // result is still correct.
-                    DateTime creationTime = FileInfoUtils.GetLastWriteTime(fullPath);
-                    DateTime dt = FileInfoUtils.GetCreationTime(fullPath);
+                    DateTime lastWriteTime = FileInfoUtils.GetLastWriteTime(fullPath);
+                    DateTime creationTime = FileInfoUtils.GetCreationTime(fullPath);
 
                     // save on temp file
-                    Serializer.SerializeXml(oSerializationObject, tmp);
+                    Serializer.SerializeXml(oSerializationObject, tempFileName);
 
                     // set creationtime the same (on new file)
-                    FileInfoUtils.SetCreationTime(tmp, dt);
+                    FileInfoUtils.SetCreationTime(tempFileName, creationTime);
 
                     // set LastWriteTime the same (on new file)
-                    FileInfoUtils.SetLastWriteTime(tmp, creationTime);
+                    FileInfoUtils.SetLastWriteTime(tempFileName, lastWriteTime);
 
                     // copy on real file
-                    InputOutputUtilities.CopyFile(tmp, fullPath);
+                    InputOutputUtilities.CopyFile(tempFileName, fullPath);
 
                     // delete tmp file
-                    InputOutputUtilities.DeleteFile(tmp);
+                    InputOutputUtilities.DeleteFile(tempFileName);
                 }
                 catch
                 {
@@ -756,12 +730,12 @@ namespace GarvoLio.Utilities.AppDomainUtils
         /// </summary>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string text = GetFileName(destinationFileName, false);
+            string destinationFullFileName = GetFileName(destinationFileName, false);
 
             try
             {
-                InputOutputUtilities.CopyFile(sourceFullFileName, text);
-                return text;
+                InputOutputUtilities.CopyFile(sourceFullFileName, destinationFullFileName);
+                return destinationFullFileName;
             }
             catch
             {
