@@ -18,9 +18,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.LibraryPathFull", "");
-
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -34,8 +32,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.LibraryPath", "");
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -51,8 +48,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
         {
             try
             {
-                var val = GetValue("GarvoLio.Domain.LibraryPath", "");
-                return val.ToString();
+                return GetValue("GarvoLio.Domain.LibraryPath", "");
             }
             catch{ }
             return "";
@@ -62,8 +58,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
         {
             try
             {
-                var val = GetValue("FenvoTro.DataFolderPath", "");
-                return val.ToString();
+                return GetValue("FenvoTro.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -182,9 +177,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.ComponentDisplayName", "");
-
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(   string value)
@@ -194,17 +187,13 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.ActiveFunction", "");
-
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
             // When nothing is stored, this falls back to the default "tools4revit".
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.ComponentName", "tools4revit");
-
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -214,9 +203,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.DisplayVersion", "");
-
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -226,9 +213,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            var val = GetValue("PelreLiaRevitBidExtentionsSip40.ProgramDataForlder", ""); ;
-
-            return val.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsSip40.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -279,15 +264,15 @@ namespace GarvoLio.Utilities.AppDomainUtils
             {
                 // The help URL is looked up under the component's AppGuid value followed by
                 // "HelpUrl". A missing or blank GUID or URL gives an empty string.
-                var tmp = component.Parameters.Find(x => x.Key == "AppGuid");
+                var appGuid = component.Parameters.Find(x => x.Key == "AppGuid");
 
-                if (tmp != null && !string.IsNullOrWhiteSpace(tmp.Value))
+                if (appGuid != null && !string.IsNullOrWhiteSpace(appGuid.Value))
                 {
-                    string tmp2 = ConfigAppDomain.GetValue(tmp.Value + "HelpUrl", "");
+                    string helpUrl = ConfigAppDomain.GetValue(appGuid.Value + "HelpUrl", "");
 
-                    if (!string.IsNullOrWhiteSpace(tmp2))
+                    if (!string.IsNullOrWhiteSpace(helpUrl))
                     {
-                        return tmp2;
+                        return helpUrl;
                     }
                 }
             }
