@@ -104,11 +104,11 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         /// </summary>
         public override void OnApplyTemplate()
         {
-            DependencyObject closeButton = GetTemplateChild("btnCollapse");
+            DependencyObject collapseButton = GetTemplateChild("btnCollapse");
 
-            if (closeButton != null)
+            if (collapseButton != null)
             {
-                ((Button)closeButton).Click += btnCollapseClick;
+                ((Button)collapseButton).Click += btnCollapseClick;
             }
 
             base.OnApplyTemplate();

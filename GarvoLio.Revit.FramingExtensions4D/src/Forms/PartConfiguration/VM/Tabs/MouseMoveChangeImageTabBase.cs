@@ -83,10 +83,9 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        var result = this.BaseImagePath.Replace(
+                        return this.BaseImagePath.Replace(
                             search,
                             @"pack://application:,,,/GarvoLio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorMetal");
-                        return result;
                     }
 
                     return this.BaseImagePath.Replace(
@@ -109,10 +108,9 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        var result = this.BaseImagePath.Replace(
+                        return this.BaseImagePath.Replace(
                             search,
                             @"pack://application:,,,/GarvoLio.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\ImagesFloorMetal");
-                        return result;
                     }
 
                     return this.BaseImagePath.Replace(
