@@ -420,19 +420,19 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
             // Prefix example: a preview name "DoorFraming" becomes "FloorDoorFraming".
             // GetPreviewImage builds names with the same "Floor" prefix for wood non-wall hosts.
-            string s = "Floor";
-            res.WallFraming.PreviewResourceImage = s + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = s + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = s + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = s + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = s + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = s + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = s + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = s + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = s + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = s + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = s + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = s + res.VerticalNogging.PreviewResourceImage;
+            string prefix = "Floor";
+            res.WallFraming.PreviewResourceImage = prefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = prefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = prefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = prefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = prefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = prefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = prefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = prefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = prefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = prefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = prefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = prefix + res.VerticalNogging.PreviewResourceImage;
             res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
             return res;
         }
@@ -479,19 +479,19 @@ namespace GarvoLio.Revit.FramingExtensions4D.Forms
             res.VConnection.IsVisible = false;
             res.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
             // Example: "DoorFraming" becomes "RoofDoorFraming".
-            string s = "Roof";
-            res.WallFraming.PreviewResourceImage = s + res.WallFraming.PreviewResourceImage;
-            res.WindowFraming.PreviewResourceImage = s + res.WindowFraming.PreviewResourceImage;
-            res.DoorFraming.PreviewResourceImage = s + res.DoorFraming.PreviewResourceImage;
-            res.OpeningFraming.PreviewResourceImage = s + res.OpeningFraming.PreviewResourceImage;
-            res.LConnection.PreviewResourceImage = s + res.LConnection.PreviewResourceImage;
-            res.TConnection.PreviewResourceImage = s + res.TConnection.PreviewResourceImage;
-            res.FConnection.PreviewResourceImage = s + res.FConnection.PreviewResourceImage;
-            res.VConnection.PreviewResourceImage = s + res.VConnection.PreviewResourceImage;
-            res.Ridge.PreviewResourceImage = s + res.Ridge.PreviewResourceImage;
-            res.Nogging.PreviewResourceImage = s + res.Nogging.PreviewResourceImage;
-            res.Nogging2.PreviewResourceImage = s + res.Nogging2.PreviewResourceImage;
-            res.VerticalNogging.PreviewResourceImage = s + res.VerticalNogging.PreviewResourceImage;
+            string prefix = "Roof";
+            res.WallFraming.PreviewResourceImage = prefix + res.WallFraming.PreviewResourceImage;
+            res.WindowFraming.PreviewResourceImage = prefix + res.WindowFraming.PreviewResourceImage;
+            res.DoorFraming.PreviewResourceImage = prefix + res.DoorFraming.PreviewResourceImage;
+            res.OpeningFraming.PreviewResourceImage = prefix + res.OpeningFraming.PreviewResourceImage;
+            res.LConnection.PreviewResourceImage = prefix + res.LConnection.PreviewResourceImage;
+            res.TConnection.PreviewResourceImage = prefix + res.TConnection.PreviewResourceImage;
+            res.FConnection.PreviewResourceImage = prefix + res.FConnection.PreviewResourceImage;
+            res.VConnection.PreviewResourceImage = prefix + res.VConnection.PreviewResourceImage;
+            res.Ridge.PreviewResourceImage = prefix + res.Ridge.PreviewResourceImage;
+            res.Nogging.PreviewResourceImage = prefix + res.Nogging.PreviewResourceImage;
+            res.Nogging2.PreviewResourceImage = prefix + res.Nogging2.PreviewResourceImage;
+            res.VerticalNogging.PreviewResourceImage = prefix + res.VerticalNogging.PreviewResourceImage;
             res.Brace.PreviewResourceImage = res.Brace.PreviewResourceImage;
             return res;
         }
