@@ -139,10 +139,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string folder = Path.Combine(ApplicationData, path);
 			if (!Directory.Exists(folder))
 			{
-				string[] folderNames = path.Split(new char[]
-				{
-					'\\'
-				});
+				string[] folderNames = path.Split('\\');
 				string currentFolder = ApplicationData;
 				foreach (string folderName in folderNames)
 				{
@@ -213,10 +210,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string folder = Path.Combine(localApplicationData, Folder);
 			if (!Directory.Exists(folder))
 			{
-				string[] folderNames = Folder.Split(new char[]
-				{
-					'\\'
-				});
+				string[] folderNames = Folder.Split('\\');
 				string currentFolder = localApplicationData;
 				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
@@ -243,10 +237,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		{
 			if (!Directory.Exists(Folder))
 			{
-				string[] folderNames = Folder.Split(new char[]
-				{
-					'\\'
-				});
+				string[] folderNames = Folder.Split('\\');
 				string currentFolder = "";
 				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
@@ -314,10 +305,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string result = Path.Combine(Folder, FolderName);
 			if (!Directory.Exists(result))
 			{
-				string[] folderNames = FolderName.Split(new char[]
-				{
-					'\\'
-				});
+				string[] folderNames = FolderName.Split('\\');
 				string currentFolder = Folder;
 				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
@@ -347,10 +335,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string folder = Path.Combine(ApplicationData, productFolder);
 			if (!Directory.Exists(folder))
 			{
-				string[] folderNames = productFolder.Split(new char[]
-				{
-					'\\'
-				});
+				string[] folderNames = productFolder.Split('\\');
 				string currentFolder = ApplicationData;
 				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
@@ -417,10 +402,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			string folder = Path.Combine(ApplicationData,path);
 			if (!Directory.Exists(folder))
 			{
-				string[] folderNames = path.Split(new char[]
-				{
-					'\\'
-				});
+				string[] folderNames = path.Split('\\');
 				string currentFolder = ApplicationData;
 				for (int i = 0; i <= folderNames.Length - 1; i++)
 				{
