@@ -41,10 +41,8 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		public static string GetApplicationDataAndToolFolder()
 		{
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-			string ApplicationData_SubProductSip40 = Properties.Resources.ApplicationData_SubProductSip40;
-			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
-			string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", Properties.Resources.ApplicationData_ProductSip40);
+			string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", Properties.Resources.ApplicationData_SubProductSip40);
 			// A value stored under the _HACK key replaces the subproduct folder that was worked
 			// out on the line above.
 			subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40_HACK", subProductFolder);
@@ -71,8 +69,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
 		{
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", Properties.Resources.ApplicationData_ProductSip40);
 			string path = Path.Combine(productFolder, toolName);
 			string ret = Path.Combine(ApplicationData, path);
 
@@ -100,8 +97,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		public static string GetApplicationData()
 		{
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", Properties.Resources.ApplicationData_ProductSip40);
 			return Path.Combine(ApplicationData, productFolder);
 		}
 
@@ -117,9 +113,8 @@ namespace GarvoLio.Utilities.AppDomainUtils
 			FileName = StringUtils.PrepareFileName(FileName);
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
 			string ApplicationData_SubProductSip40 = Properties.Resources.ApplicationData_SubProductSip40;
-			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", Properties.Resources.ApplicationData_ProductSip40);
 			string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductSip40", ApplicationData_SubProductSip40);
 			// Here, and only here, the CLT, OAK and DOCUMENTATION products read their subproduct
 			// folder from the StaticFolder key; the _HACK override below still takes precedence
@@ -292,8 +287,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 
 		public static string GetToolNameFolderName()
 		{
-			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-			return ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			return ConfigAppDomain.GetValue("ApplicationData_ProductSip40", Properties.Resources.ApplicationData_ProductSip40);
 		}
 
 		/// <summary>
@@ -329,9 +323,7 @@ namespace GarvoLio.Utilities.AppDomainUtils
 		{
 			var ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
-			string ApplicationData_ProductSip40 = Properties.Resources.ApplicationData_ProductSip40;
-
-			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", ApplicationData_ProductSip40);
+			string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductSip40", Properties.Resources.ApplicationData_ProductSip40);
 			string folder = Path.Combine(ApplicationData, productFolder);
 			if (!Directory.Exists(folder))
 			{
